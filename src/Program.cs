@@ -1,0 +1,8 @@
+static class Program
+{
+    [System.STAThread]
+    static void Main()
+    {
+        _SmallBasicProgram._Main();
+    }
+}
