@@ -10,8 +10,15 @@ namespace Microsoft.SmallBasic.Library
 {
     public static class GraphicsWindow
     {
-        sealed class Canvas : Form
+        sealed class Canvas : Form, IMessageFilter
         {
+            /// <summary>
+            /// The key whose press the program is handling. Its release is kept from a message box
+            /// that the press opened: under Mono the box's button takes a lone Space release as a
+            /// click and closes at once.
+            /// </summary>
+            Keys handling;
+
             public Canvas()
             {
                 DoubleBuffered = true;
@@ -30,7 +37,15 @@ namespace Microsoft.SmallBasic.Library
             {
                 base.OnKeyDown(e);
                 lastKey = e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.LControlKey ? "LeftCtrl" : e.KeyCode.ToString();
+                handling = e.KeyCode;
                 GraphicsWindow.KeyDown?.Invoke();
+                handling = Keys.None;
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                const int KeyUp = 0x0101;
+                return m.Msg == KeyUp && m.HWnd != Handle && ((Keys)(int)m.WParam & Keys.KeyCode) == handling;
             }
 
             protected override void OnMouseMove(MouseEventArgs e)
@@ -79,7 +94,9 @@ namespace Microsoft.SmallBasic.Library
         {
             if (window != null)
             {
+                Application.AddMessageFilter(window);
                 Application.Run(window);
+                Application.RemoveMessageFilter(window);
             }
         }
 
