@@ -401,7 +401,7 @@ sealed class _SmallBasicProgram
                         TextWindow.WriteLine(" ");
                         TextWindow.WriteLine("Para cima = " + cima);
                         TextWindow.WriteLine("Para baixo = " + baixo);
-                        TextWindow.WriteLine("Para Esquerda = " + esquerda);
+                        TextWindow.WriteLine("Para esquerda = " + esquerda);
                         TextWindow.WriteLine("Para direita = " + direita);
                         TextWindow.WriteLine(" ");
                         TextWindow.WriteLine("Aumentar Altura = " + aumentah);
@@ -416,9 +416,9 @@ sealed class _SmallBasicProgram
                         TextWindow.WriteLine("Cor Anterior = " + trascor);
                         TextWindow.WriteLine(" ");
                         TextWindow.WriteLine("Criar Quadrilátero = " + copiarquadrilatero);
-                        TextWindow.WriteLine("Deletar Quadrláteros = " + deletarquadrilatero);
+                        TextWindow.WriteLine("Deletar Quadriláteros = " + deletarquadrilatero);
                         TextWindow.WriteLine(" ");
-                        TextWindow.WriteLine("Ligar/Desligar Modo Editar tela = " + ligaroudesligarmodtela);
+                        TextWindow.WriteLine("Ligar/Desligar Modo Editar Tela = " + ligaroudesligarmodtela);
                         TextWindow.WriteLine(" ");
                         TextWindow.WriteLine("Iniciar Tutorial = " + starttutorial);
                         TextWindow.WriteLine("Iniciar Configurações = " + startconfiguracoes);
@@ -858,8 +858,8 @@ sealed class _SmallBasicProgram
                 TextWindow.WriteLine(" ");
                 TextWindow.WriteLine("O - Aumentar altura");
                 TextWindow.WriteLine("I - Diminuir altura");
-                TextWindow.WriteLine("L - Aumentar altura");
-                TextWindow.WriteLine("K - Diminuir altura");
+                TextWindow.WriteLine("L - Aumentar largura");
+                TextWindow.WriteLine("K - Diminuir largura");
                 TextWindow.WriteLine(" ");
                 TextWindow.WriteLine("Desative o modo clicando novamente em Z");
                 TextWindow.WriteLine(" ");
