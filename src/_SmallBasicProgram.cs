@@ -333,9 +333,8 @@ sealed class _SmallBasicProgram
                     wt += 10;
                     GraphicsWindow.Clear();
                 }
-                // The new size is applied here, before the minimum checks further down run. A
-                // value corrected by those checks reaches the window on the next key press in this
-                // mode.
+                // The new size is applied here, before the minimum checks further down run. Those
+                // checks apply a corrected size to the window themselves.
                 GraphicsWindow.Height = ht;
                 GraphicsWindow.Width = wt;
             }
@@ -766,6 +765,7 @@ sealed class _SmallBasicProgram
                     starttutorial = "P";
                     startconfiguracoes = "LeftCtrl";
                     corfundo = "White";
+                    GraphicsWindow.BackgroundColor = corfundo;
                     cordetalhes = "Black";
                     TextWindow.WriteLine(" ");
                     TextWindow.WriteLine("- Configurações / Reiniciar -");
@@ -976,17 +976,21 @@ sealed class _SmallBasicProgram
         if ((ht < 100))
         {
             ht = 110;
+            GraphicsWindow.Height = ht;
             GraphicsWindow.ShowMessage("A Janela está muito pequena, expande-a", "Erro");
         }
         if ((wt < 100))
         {
             wt = 110;
+            GraphicsWindow.Width = wt;
             GraphicsWindow.ShowMessage("A Janela está muito pequena, expande-a", "Erro");
         }
-        // Only the eraser width is checked against the floor of 1.
+        // The eraser width is checked against the floor of 1, and the height, which moves with it,
+        // is held there too.
         if ((wellipse < 1))
         {
             wellipse = 1;
+            hellipse = 1;
             GraphicsWindow.ShowMessage("A Borracha já está pequena o suficiente", "Erro");
         }
         // q counts rectangles including the live one. q = 1 means no stamps. Pressing the copy key
@@ -1051,14 +1055,15 @@ sealed class _SmallBasicProgram
             }
             // The clear here plus the full redraw below make a new stamp appear at once.
             GraphicsWindow.Clear();
-            // When q goes past 7, no slot is written but q keeps counting, and the error message
-            // is shown instead.
+            // When q goes past 7, no slot is written, q is held at 7, and the error message is
+            // shown instead.
             if ((q <= 7))
             {
                 GraphicsWindow.ShowMessage("Quadrilátero criado com sucesso, " + q + " de 7", "Atenção");
             }
             else
             {
+                q = 7;
                 GraphicsWindow.ShowMessage("Você só pode ter 7 quadriláteros na tela", "Erro");
             }
         }

@@ -302,7 +302,7 @@ public sealed class GameTests : IDisposable
             Assert.Empty(Press(Keys.S));
         }
         Assert.Equal(new[] { "Erro" }, Press(Keys.S));
-        Assert.Equal("1", Field("wellipse"));
+        Assert.Equal(("1", "1"), (Field("wellipse"), Field("hellipse")));
         Press(Keys.B);
         Press(Keys.D);
         Assert.Equal("1", Field("x"));
