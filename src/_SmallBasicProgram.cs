@@ -111,7 +111,7 @@ sealed class _SmallBasicProgram
         GraphicsWindow.DrawText(30, 145, "Squares");
         GraphicsWindow.FontSize = 9;
         GraphicsWindow.DrawText(30, 320, "Clique em qualquer tecla para iniciar");
-        GraphicsWindow.KeyDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(exeprogram);
+        GraphicsWindow.KeyDown += exeprogram;
         modborracha = "Not";
         modtela = "Not";
         wt = 500;
@@ -906,7 +906,7 @@ sealed class _SmallBasicProgram
             if ((GraphicsWindow.LastKey == "B"))
             {
                 GraphicsWindow.ShowMessage("Modo Borracha Ligado", "Aviso");
-                GraphicsWindow.MouseMove += new Microsoft.SmallBasic.Library.SmallBasicCallback(borracha);
+                GraphicsWindow.MouseMove += borracha;
                 modborracha = "Yes";
             }
         }
