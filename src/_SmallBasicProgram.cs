@@ -1,4 +1,5 @@
 using Microsoft.SmallBasic.Library;
+using Microsoft.SmallBasic.Library.Internal;
 
 /// <summary>
 /// Whole program state lives in these static fields. The window callbacks read and write them
@@ -98,7 +99,7 @@ sealed class _SmallBasicProgram
     {
         // The KeyDown handler is attached before the defaults below are assigned. It only fires on
         // a key press, after startup has set them.
-        Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
+        SmallBasicApplication.BeginProgram();
         GraphicsWindow.Show();
         GraphicsWindow.CanResize = "False";
         GraphicsWindow.Title = "Sandbox of Squares - Tela Inicial";
@@ -150,7 +151,7 @@ sealed class _SmallBasicProgram
         GraphicsWindow.Width = wt;
         GraphicsWindow.Height = ht;
         TextWindow.PauseIfVisible();
-        Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
+        SmallBasicApplication.EndProgram();
     }
     
     /// <summary>
